@@ -340,7 +340,7 @@ namespace GalviVik
             {
                 UserName = "Null";
 
-                for (int i = 0; i < listForm.Count; i++)
+                for (int i = listForm.Count - 1; i >= 0; i--)
                 {
                     if (!listForm[i].IsDisposed)
                         listForm[i].Close();
@@ -1080,6 +1080,7 @@ namespace GalviVik
 
         private void it_MessageSend_Click(object sender, EventArgs e)
         {
+            lv_User_DoubleClick(sender, e);
         }
 
         private void it_FileSend_Click(object sender, EventArgs e)

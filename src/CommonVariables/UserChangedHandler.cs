@@ -1,0 +1,6 @@
+using Entities;
+
+namespace CommonVariables
+{
+    public delegate void UserChangedHandler(UserEntity lastUser, UserEntity newUser);
+}

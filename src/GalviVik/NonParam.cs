@@ -1,0 +1,4 @@
+namespace GalviVik
+{
+    public delegate void NonParam();
+}

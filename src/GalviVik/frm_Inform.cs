@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace GalviVik
+{
+    public class frm_Inform : Form
+    {
+    }
+}

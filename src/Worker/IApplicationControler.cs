@@ -1,0 +1,10 @@
+using Entities;
+
+namespace Worker
+{
+    public interface IApplicationControler
+    {
+        UserEntity getUser();
+        void HardLogOut();
+    }
+}
