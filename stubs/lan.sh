@@ -24,11 +24,13 @@ for i in $(seq 1 "$N"); do
 done
 [ -d /etc/postgresql/15/main ] || { apt-get update && DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql; }
 C=/etc/postgresql/15/main
-pg_conftool 15 main set listen_addresses '127.0.0.1,10.77.0.1'
 L='host all all 10.77.0.0/24 scram-sha-256'
 grep -qxF "$L" $C/pg_hba.conf || echo "$L" >>$C/pg_hba.conf
-pg_ctlcluster 15 main stop >/dev/null 2>&1 || true
-pg_ctlcluster 15 main start
+if [ "$(pg_conftool -s 15 main show listen_addresses)" != "127.0.0.1,10.77.0.1" ]; then
+  pg_conftool 15 main set listen_addresses '127.0.0.1,10.77.0.1'
+  pg_ctlcluster 15 main stop >/dev/null 2>&1 || true
+fi
+pg_ctlcluster 15 main status >/dev/null 2>&1 && pg_ctlcluster 15 main reload || pg_ctlcluster 15 main start
 cd /
 runuser -u postgres -- psql -qX -v ON_ERROR_STOP=1 <<'SQL'
 SELECT 'CREATE ROLE galvivik' WHERE NOT EXISTS (SELECT FROM pg_roles WHERE rolname='galvivik')\gexec
