@@ -59,7 +59,7 @@ namespace GalviVik
 
         public void ReceiveEndData(string fileName)
         {
-            File.WriteAllBytes(Path.Combine(SavePath, fileName), ReceiveData.ToArray());
+            File.WriteAllBytes(Path.Combine(SavePath, Path.GetFileName(fileName)), ReceiveData.ToArray());
             this.BeginInvoke(new NonParam(delegate { lbl_Info.Text = "Đã lưu file " + fileName + " vào " + SavePath + "."; }));
         }
 

@@ -352,11 +352,9 @@ namespace GalviVik
 
         public void SetDataToChatForm(string data, string ip)
         {
-            sdata = data;
-
             UdpClient udpc = new UdpClient();
 
-            byte[] sendByte = Encoding.UTF8.GetBytes(sdata);
+            byte[] sendByte = Encoding.UTF8.GetBytes(data);
 
             try
             {

@@ -49,6 +49,16 @@ namespace GalviVik.Tests
             frm_ChatForm chat = lan.OpenForm<frm_ChatForm>(f => f.Tag.ToString() == lan.ColleagueIP);
             lan.WaitFor(() => Conversation(chat).Contains("Nguyễn Văn Hùng (hung): Chào <b>Lan</b>"));
 
+            // A message that comes in while the user sends one is shown as it came.
+            lan.OnUi(() =>
+            {
+                lan.Send("2" + lan.ColleagueIP + "*Kết quả đã có");
+                System.Threading.Thread.Sleep(500);
+                MainframeFixture.Get<TextBox>(chat, "txt_Send").Text = "Cảm ơn anh";
+                MainframeFixture.Get<Button>(chat, "bt_MessageSend").PerformClick();
+            });
+            lan.WaitFor(() => Conversation(chat).Contains("Nguyễn Văn Hùng (hung): Kết quả đã có"));
+
             // A chat with the own address: what the window sends comes back as a "2" packet.
             lan.ContactMenu(lan.MyIP, 0);
             frm_ChatForm self = lan.OpenForm<frm_ChatForm>(f => f.Tag.ToString() == lan.MyIP);
