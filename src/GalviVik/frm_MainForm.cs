@@ -42,7 +42,7 @@ namespace GalviVik
 
         private AutoResetEvent sys_reset = new AutoResetEvent(false);
         private string sdata = "";
-        private EnvironmentVars envaronment = null;
+        private EnvironmentVars environment = null;
         private frm_Inform popUp = null;
         private byte[] ReceiveData = null;
         private int fileId = 0;
@@ -111,7 +111,7 @@ namespace GalviVik
                 receiver.Abort();
                 timer.Enabled = false;
                 timer.Stop();
-                envaronment.OnUserChanged -= new UserChangedHandler(envaronment_OnUserChanged);
+                environment.OnUserChanged -= new UserChangedHandler(environment_OnUserChanged);
                 Thread.Sleep(1000);
 
                 for (int i = 0; i < listForm.Count; i++)
@@ -174,8 +174,8 @@ namespace GalviVik
             logout = false;
             SurperyName = "Đa Khoa Số";
 
-            envaronment = EnvironmentVars.getEnvironmentVars();
-            envaronment.OnUserChanged += new UserChangedHandler(envaronment_OnUserChanged);
+            environment = EnvironmentVars.getEnvironmentVars();
+            environment.OnUserChanged += new UserChangedHandler(environment_OnUserChanged);
         }
 
         private void LoadData()
@@ -290,7 +290,7 @@ namespace GalviVik
             catch { }
         }
 
-        private void envaronment_OnUserChanged(UserEntity lastUser, UserEntity newUser)
+        private void environment_OnUserChanged(UserEntity lastUser, UserEntity newUser)
         {
             if (lastUser == null && newUser != null)
             {
