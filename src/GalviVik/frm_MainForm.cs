@@ -21,7 +21,7 @@ namespace GalviVik
 {
     public class frm_MainForm : Form
     {
-        private string SurperyName;
+        private string SystemName;
         private string UserName;
         private byte[] _UserImage;
         private Socket sock;
@@ -172,7 +172,7 @@ namespace GalviVik
 
             closeState = true;
             logout = false;
-            SurperyName = "Đa Khoa Số";
+            SystemName = "Đa Khoa Số";
 
             environment = EnvironmentVars.getEnvironmentVars();
             environment.OnUserChanged += new UserChangedHandler(environment_OnUserChanged);
@@ -182,7 +182,7 @@ namespace GalviVik
         {
             #region LoadData()
             lv_User.Columns[0].Width = 207;
-            this.Text = SurperyName;
+            this.Text = SystemName;
             lbl_MyName.Text = UserName;
 
             if (listForm == null)
