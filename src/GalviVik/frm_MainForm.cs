@@ -26,7 +26,7 @@ namespace GalviVik
         private byte[] _UserImage;
         private Socket sock;
         private Thread receiver;
-        private IPEndPoint ipForm;
+        private IPEndPoint multicastEndPoint;
         private List<frm_ChatForm> listForm;
         private List<frm_Inform> listInform;
         private List<frm_FileSend> listFileSend;
@@ -160,14 +160,14 @@ namespace GalviVik
         {
             InitializeComponent();
 
-            //Initialize ipFrom
+            //Initialize multicastEndPoint
             try
             {
-                ipForm = new IPEndPoint(IPAddress.Parse("224.100.0.1"), 1234);
+                multicastEndPoint = new IPEndPoint(IPAddress.Parse("224.100.0.1"), 1234);
             }
             catch
             {
-                ipForm = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 1234);
+                multicastEndPoint = new IPEndPoint(IPAddress.Parse("127.0.0.1"), 1234);
             }
 
             closeState = true;
@@ -358,8 +358,8 @@ namespace GalviVik
 
             try
             {
-                IPEndPoint ipForm1 = new IPEndPoint(IPAddress.Parse(ip), 1234);
-                udpc.Send(sendByte, sendByte.Length, ipForm1);
+                IPEndPoint peerEndPoint = new IPEndPoint(IPAddress.Parse(ip), 1234);
+                udpc.Send(sendByte, sendByte.Length, peerEndPoint);
             }
             catch
             {
@@ -472,7 +472,7 @@ namespace GalviVik
 
         private void packetReceive()
         {
-            EndPoint remote = ipForm;
+            EndPoint remote = multicastEndPoint;
             byte[] buffer = new byte[60008];
 
             while (true)
@@ -1013,7 +1013,7 @@ namespace GalviVik
             try
             {
                 byte[] _SendByte = System.Text.Encoding.UTF8.GetBytes(data);
-                sock.SendTo(_SendByte, SocketFlags.None, ipForm);
+                sock.SendTo(_SendByte, SocketFlags.None, multicastEndPoint);
             }
             catch { }
             #endregion
