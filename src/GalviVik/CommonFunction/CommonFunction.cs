@@ -12,8 +12,8 @@ namespace GalviVik.CommonFunction
             for (int i = 0; i < data.Length; i++)
             {
 
-                string abc = data.Substring(i, 1);
-                if (abc == "*")
+                string letter = data.Substring(i, 1);
+                if (letter == "*")
                 {
                     return result;
                 }
@@ -28,8 +28,8 @@ namespace GalviVik.CommonFunction
             for (int i = 0; i < data.Length; i++)
             {
 
-                string abc = data.Substring(i, 1);
-                if (abc == "*")
+                string letter = data.Substring(i, 1);
+                if (letter == "*")
                 {
                     result = data.Substring(i + 1, data.Length - (i + 1));
                     return result;
@@ -44,8 +44,8 @@ namespace GalviVik.CommonFunction
             for (int i = 0; i < data.Length; i++)
             {
 
-                string abc = data.Substring(i, 1);
-                if (abc == "(")
+                string letter = data.Substring(i, 1);
+                if (letter == "(")
                 {
                     result = data.Substring(i + 1, data.Length - (i + 2));
                     return result;
@@ -60,8 +60,8 @@ namespace GalviVik.CommonFunction
             for (int i = data.Length; i > 0; i--)
             {
 
-                string abc = data.Substring(i - 1, 1);
-                if (abc == ".")
+                string letter = data.Substring(i - 1, 1);
+                if (letter == ".")
                 {
                     result = data.Substring(i, data.Length - i);
                     break;
@@ -104,8 +104,8 @@ namespace GalviVik.CommonFunction
             for (int i = 8; i < data.Length; i++)
             {
 
-                string abc = data.Substring(i, 1);
-                if (abc == "*")
+                string letter = data.Substring(i, 1);
+                if (letter == "*")
                 {
                     result = data.Substring(8, i-8);
                     return result;
@@ -120,8 +120,8 @@ namespace GalviVik.CommonFunction
             for (int i = 8; i < data.Length; i++)
             {
 
-                string abc = data.Substring(i, 1);
-                if (abc == "*")
+                string letter = data.Substring(i, 1);
+                if (letter == "*")
                 {
                     result = data.Substring(i+1, data.Length - (i + 1));
                     return result;
